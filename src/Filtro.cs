@@ -133,6 +133,7 @@ namespace Kronos
                                                          dr["fi_Filtro"].ToString(), fiBloccato, dr.GetInt32(dr.GetOrdinal("fi_Button")), dr.GetString(dr.GetOrdinal("fi_Caption")));
                 filtri.Add(temp);
             }
+            dr.Close();
         }
 
         /// <summary>

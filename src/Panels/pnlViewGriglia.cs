@@ -78,6 +78,14 @@ namespace Kronos.Panels
         }
 
         /// <summary>
+        /// The board's grid view, for the main window.
+        /// </summary>
+        public GridView Vista
+        {
+            get { return grdVistaGenerica; }
+        }
+
+        /// <summary>
         /// Saves the main view's layout when focus leaves the grid. That layout includes column
         /// order, widths, filters and sorting.
         /// </summary>
