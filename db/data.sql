@@ -33,7 +33,7 @@ INSERT INTO "RigheProduzione" ("DB", "RIGAORD", "ANAINT", "DES", "Articolo", "De
    0, '2025-03-14', NULL, 200, 480, 0, 200, 0, 250, 0, 280, 0, 90);
 
 INSERT INTO "StatiRiga" ("sr_DB", "sr_RigaOrd", "sr_RepartiImpostati") VALUES
-  ('SARA', 1001, ''), ('SARA', 1002, NULL), ('SARA', 1003, 'TN-FC'), ('SARA', 1004, NULL);
+  ('SARA', 1001, 'TC-FD'), ('SARA', 1002, NULL), ('SARA', 1003, ''), ('SARA', 1004, NULL);
 
 INSERT INTO "CaratteristicheArticoli" ("Articolo", "C1", "DP1", "Qta1", "C2", "DP2", "Qta2", "C3", "DP3", "Qta3") VALUES
   ('ASS001', 'STA01', 'Stampa interno 4 colori', 12, 'PIE01', 'Piega a 16 pagine', 3, 'BRO01', 'Brossura fresata', 1);
