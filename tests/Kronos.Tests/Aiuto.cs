@@ -1,5 +1,12 @@
+using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+using Kronos.Panels;
 using Xunit;
 
 // The forms share Mono's one WinForms message loop and the tests share one database.
@@ -15,6 +22,69 @@ namespace Kronos.Tests
         public static T Campo<T>(object oggetto, string nome)
         {
             return (T)oggetto.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(oggetto);
+        }
+
+        /// <summary>
+        /// The program's main window, shown, with no board layout saved by an earlier test.
+        /// </summary>
+        public static frmPrincipale Principale()
+        {
+            File.Delete("Tabellone.xml");
+            frmPrincipale principale = new frmPrincipale();
+            principale.Show();
+            Application.DoEvents();
+            return principale;
+        }
+
+        public static pnlViewGriglia Tabellone(frmPrincipale principale)
+        {
+            return Campo<pnlViewGriglia>(principale, "tabellone");
+        }
+
+        public static void Clic(object form, string bottone)
+        {
+            Campo<Button>(form, bottone).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// The handle of the board line with the given RIGAORD.
+        /// </summary>
+        public static int Riga(GridView vista, int rigaOrd)
+        {
+            return Enumerable.Range(0, vista.RowCount).Single(r => Convert.ToInt32(vista.GetRowCellValue(r, "RIGAORD")) == rigaOrd);
+        }
+
+        public static T Aperta<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().Single();
+        }
+
+        public static IEnumerable<Control> Controlli(Control padre)
+        {
+            foreach (Control figlio in padre.Controls)
+            {
+                yield return figlio;
+                foreach (Control nipote in Controlli(figlio))
+                    yield return nipote;
+            }
+        }
+
+        /// <summary>
+        /// Answers the next modal window whose title is given, as the user would, once it is open.
+        /// </summary>
+        public static void AlDialogo(string titolo, Action<Form> risposta)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialogo = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == titolo);
+                if (dialogo == null)
+                    return;
+                timer.Stop();
+                risposta(dialogo);
+            };
+            timer.Start();
         }
 
         /// <summary>
