@@ -131,7 +131,9 @@ namespace Kronos.Tests
             using (frmPrincipale principale = Aiuto.Principale())
             {
                 Aiuto.Clic(principale, "btnColori");
-                Label[] etichette = Aiuto.Aperta<frmColoriGriglia>().Controls.OfType<Label>().ToArray();
+                Label[] etichette;
+                using (frmColoriGriglia legenda = Aiuto.Aperta<frmColoriGriglia>())
+                    etichette = legenda.Controls.OfType<Label>().ToArray();
                 Assert.Equal(23, etichette.Length);
                 Assert.Equal("TempiEsauritiSBN", etichette[0].Text);
                 Assert.True(etichette[0].Font.Italic);
