@@ -117,6 +117,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.CellValueChanged += (s, e) => { if (!syncing && e.RowIndex == grid.CurrentCellAddress.Y && GetRow(e.RowIndex) is object r) MarkDirty(r); };
             grid.ColumnWidthChanged += (s, e) => ReadBack();
             grid.ColumnDisplayIndexChanged += (s, e) => ReadBack();
+            // Mono's grid selects a row whose header is clicked without moving the current cell there.
+            grid.SelectionChanged += (s, e) => { if (grid.SelectedRows.Count == 1) FocusedRowHandle = grid.SelectedRows[0].Index; };
             grid.KeyDown += (s, e) =>
             {
                 if (e.KeyCode != Keys.Delete || grid.IsCurrentCellInEditMode || !(allowAdd || (GridControl?.UseEmbeddedNavigator ?? false))) return;
