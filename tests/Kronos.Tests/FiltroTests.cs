@@ -30,12 +30,12 @@ namespace Kronos.Tests
                 // Saving clears the lock of the rows that were already there.
                 Assert.All(riletto.filtri, f => Assert.Equal(0, f.Bloccato));
                 Assert.Equal(Environment.UserName, Aiuto.Sql("SELECT fi_usrIns FROM Filtro WHERE fi_IDFiltro = @p0", nuovo.ID));
-                Assert.Equal(Environment.UserName, Aiuto.Sql("SELECT fi_usrMod FROM Filtro WHERE fi_Descrizione = 'Cliente 123'"));
+                Assert.Equal(Environment.UserName, Aiuto.Sql("SELECT fi_usrMod FROM Filtro WHERE fi_Descrizione = @p0", "Cliente 123"));
             }
             finally
             {
-                Aiuto.Sql("DELETE FROM Filtro WHERE fi_Descrizione = 'In produzione'");
-                Aiuto.Sql("UPDATE Filtro SET fi_Bloccato = 1 WHERE fi_Descrizione = 'Cliente 123'");
+                Aiuto.Sql("DELETE FROM Filtro WHERE fi_Descrizione = @p0", "In produzione");
+                Aiuto.Sql("UPDATE Filtro SET fi_Bloccato = @p0 WHERE fi_Descrizione = @p1", 1, "Cliente 123");
                 cnn.Close();
             }
         }

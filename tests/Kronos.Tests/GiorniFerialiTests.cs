@@ -49,7 +49,7 @@ namespace Kronos.Tests
                         Assert.Null(Aiuto.Sql("SELECT SBN FROM CapienzaGiorno WHERE Giorno = @p0", Nuovo));
 
                         // Aggiorna shows what another connection wrote, without duplicates.
-                        Aiuto.Sql("UPDATE CapienzaGiorno SET SBN = 470 WHERE Giorno = '2025-03-03'");
+                        Aiuto.Sql("UPDATE CapienzaGiorno SET SBN = @p0 WHERE Giorno = @p1", 470f, new DateTime(2025, 3, 3));
                         Aiuto.Clic(dialogo, "btnAggiorna");
                         Assert.Equal(2, vista.RowCount);
                         int primo = Enumerable.Range(0, 2).Single(r => (DateTime)vista.GetRowCellValue(r, "Giorno") == new DateTime(2025, 3, 3));
@@ -62,7 +62,7 @@ namespace Kronos.Tests
                 finally
                 {
                     Aiuto.Sql("DELETE FROM CapienzaGiorno WHERE Giorno = @p0", Nuovo);
-                    Aiuto.Sql("UPDATE CapienzaGiorno SET SBN = 480 WHERE Giorno = '2025-03-03'");
+                    Aiuto.Sql("UPDATE CapienzaGiorno SET SBN = @p0 WHERE Giorno = @p1", 480f, new DateTime(2025, 3, 3));
                 }
             }
         }

@@ -61,7 +61,7 @@ namespace Kronos.Tests
 
                         Aiuto.Campo<CheckEdit>(scheda, "chkTN").Checked = true;
                         Aiuto.Clic(scheda, "cmdSalva");
-                        Assert.Equal("TN-TC-FD", Aiuto.Sql("SELECT sr_RepartiImpostati FROM StatiRiga WHERE sr_RigaOrd = 1001"));
+                        Assert.Equal("TN-TC-FD", Aiuto.Sql("SELECT sr_RepartiImpostati FROM StatiRiga WHERE sr_RigaOrd = @p0", 1001));
                     }
 
                     Aiuto.Clic(Aiuto.Tabellone(principale), "simpleButton2");
@@ -71,7 +71,7 @@ namespace Kronos.Tests
                 }
                 finally
                 {
-                    Aiuto.Sql("UPDATE StatiRiga SET sr_RepartiImpostati = 'TC-FD' WHERE sr_RigaOrd = 1001");
+                    Aiuto.Sql("UPDATE StatiRiga SET sr_RepartiImpostati = @p0 WHERE sr_RigaOrd = @p1", "TC-FD", 1001);
                 }
             }
         }

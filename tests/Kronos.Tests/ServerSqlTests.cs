@@ -26,7 +26,9 @@ namespace Kronos.Tests
             using (SqlConnection cnn = Aiuto.Connessione())
             {
                 Assert.Throws<SqlException>(() => new SqlCommand("SELECT * FROM TabellaCheNonEsiste", cnn).ExecuteScalar());
-                Assert.Equal("Tipografia Rossi", new SqlCommand("SELECT DES FROM Tabellone WHERE RIGAORD = 1001", cnn).ExecuteScalar());
+                SqlCommand cmd = new SqlCommand("SELECT DES FROM Tabellone WHERE RIGAORD = @RigaOrd", cnn);
+                cmd.Parameters.AddWithValue("@RigaOrd", 1001);
+                Assert.Equal("Tipografia Rossi", cmd.ExecuteScalar());
             }
         }
     }

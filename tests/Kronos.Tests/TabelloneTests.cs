@@ -160,13 +160,13 @@ namespace Kronos.Tests
                     vista.ActiveFilterString = "[RIGAORD] > 1002";
                     filtri.Text = "Ultime righe";
                     Aiuto.Clic(principale, "btnSalvaFiltro");
-                    Assert.Equal("[RIGAORD] > 1002", Aiuto.Sql("SELECT fi_Filtro FROM Filtro WHERE fi_Descrizione = 'Ultime righe'"));
+                    Assert.Equal("[RIGAORD] > 1002", Aiuto.Sql("SELECT fi_Filtro FROM Filtro WHERE fi_Descrizione = @p0", "Ultime righe"));
                     Assert.Contains("Ultime righe", filtri.Items.Cast<string>());
                 }
                 finally
                 {
-                    Aiuto.Sql("DELETE FROM Filtro WHERE fi_Descrizione = 'Ultime righe'");
-                    Aiuto.Sql("UPDATE Filtro SET fi_Bloccato = 1 WHERE fi_Descrizione = 'Cliente 123'");
+                    Aiuto.Sql("DELETE FROM Filtro WHERE fi_Descrizione = @p0", "Ultime righe");
+                    Aiuto.Sql("UPDATE Filtro SET fi_Bloccato = @p0 WHERE fi_Descrizione = @p1", 1, "Cliente 123");
                 }
             }
         }
