@@ -24,11 +24,9 @@ namespace DevExpress.Data
 {
     public enum ColumnSortOrder { None, Ascending, Descending }
 
-    public class RowDeletedEventArgs : EventArgs
+    public class RowDeletedEventArgs : XtraGrid.Views.Base.RowObjectEventArgs
     {
-        public RowDeletedEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; }
-        public int RowHandle { get; }
-        public object Row { get; }
+        public RowDeletedEventArgs(int rowHandle, object row) : base(rowHandle, row) { }
     }
     public delegate void RowDeletedEventHandler(object sender, RowDeletedEventArgs e);
 }
