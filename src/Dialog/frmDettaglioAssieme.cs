@@ -174,21 +174,27 @@ namespace Kronos.Dialog
                                     "" +
                                 "ORDER BY Pass.Passaggio";
 
-            // The connection and reader are left open after loading; nothing shown closes them.
+            // Closing the connection after loading, or when a read throws, closes the reader too.
             cnn.Open();
-
-            lstRecord = new List<Record>();
-            System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(sql, cnn);
-            // The assembly code is passed as a parameter, never concatenated into the SQL text.
-            cmd.Parameters.AddWithValue("@Assieme", Assieme);
-            System.Data.SqlClient.SqlDataReader SqlDataReader1 = cmd.ExecuteReader();
-            while (SqlDataReader1.Read())
+            try
             {
-                // Columns are read by name, so the CodArt/NC/TempoMedioSec aliases in the query
-                // must stay in step with these reads; the Passaggio column is selected but not
-                // passed to Record.
-                lstRecord.Add(new Record(SqlDataReader1["CodArt"], SqlDataReader1["Qta"], SqlDataReader1["Descrizione"], SqlDataReader1["Base"], SqlDataReader1["Altezza"], SqlDataReader1["NC"], SqlDataReader1["Tipologia"], SqlDataReader1["Reparto"], SqlDataReader1["TempoMedioSec"]));
+                lstRecord = new List<Record>();
+                System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(sql, cnn);
+                // The assembly code is passed as a parameter, never concatenated into the SQL text.
+                cmd.Parameters.AddWithValue("@Assieme", Assieme);
+                System.Data.SqlClient.SqlDataReader SqlDataReader1 = cmd.ExecuteReader();
+                while (SqlDataReader1.Read())
+                {
+                    // Columns are read by name, so the CodArt/NC/TempoMedioSec aliases in the query
+                    // must stay in step with these reads; the Passaggio column is selected but not
+                    // passed to Record.
+                    lstRecord.Add(new Record(SqlDataReader1["CodArt"], SqlDataReader1["Qta"], SqlDataReader1["Descrizione"], SqlDataReader1["Base"], SqlDataReader1["Altezza"], SqlDataReader1["NC"], SqlDataReader1["Tipologia"], SqlDataReader1["Reparto"], SqlDataReader1["TempoMedioSec"]));
 
+                }
+            }
+            finally
+            {
+                cnn.Close();
             }
         }
 

@@ -291,7 +291,8 @@ namespace Kronos.Dialog
                 // The result is ordered by Ordine so that components follow their parents in
                 // bill-of-materials order.
                 SqlCommand cmd = new SqlCommand("SELECT * FROM [dbo].[getDistintaArticolo] (@CodicePadre, @Qta) ORDER BY Ordine", cnn);
-                cmd.Parameters.AddWithValue("@CodicePadre", CodicePadre);
+                // A null article code is sent as an empty string, as in CaricaNote.
+                cmd.Parameters.AddWithValue("@CodicePadre", (object)CodicePadre ?? string.Empty);
                 cmd.Parameters.AddWithValue("@Qta", Qta);
 
                 SqlDataReader reader = cmd.ExecuteReader();
@@ -475,10 +476,10 @@ namespace Kronos.Dialog
 
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
-
+                // The save failed, so the department choice is not stored: the user is told.
+                MessageBox.Show(ex.Message);
             }
             finally
             {

@@ -1,3 +1,5 @@
+using System.Data;
+using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -87,6 +89,13 @@ namespace Kronos.Tests
                     Assert.False(Spuntato(scheda, "TN") || Spuntato(scheda, "TC") || Spuntato(scheda, "FD") || Spuntato(scheda, "FC"));
                     Assert.NotEqual(Color.White.ToArgb(), Aiuto.Campo<Control>(scheda, "lytRepartiImpostati").BackColor.ToArgb());
                     Assert.Equal("", Testo(scheda, "txtPassaggio1"));
+
+                    // With the database out of reach, Salva tells the user instead of keeping quiet.
+                    Aiuto.Campo<SqlConnection>(scheda, "cnn").ConnectionString = "Data Source=127.0.0.1,1;User ID=kronos;Password=kronos;Connect Timeout=1";
+                    bool avvisato = false;
+                    Aiuto.AlDialogo("", messaggio => { avvisato = true; messaggio.Close(); });
+                    Aiuto.Clic(scheda, "cmdSalva");
+                    Assert.True(avvisato);
                 }
             }
         }
@@ -106,6 +115,7 @@ namespace Kronos.Tests
                     Assert.Equal(new[] { "STA01", "PIE01", "BRO01" }, new[] { 0, 1, 2 }.Select(r => (string)schede.GetRowCellValue(r, "Componente")));
                     Assert.Equal(new[] { 12m, 3m, 1m }, new[] { 0, 1, 2 }.Select(r => (decimal)schede.GetRowCellValue(r, "Qta")));
                     Assert.Equal("Legatoria", schede.GetRowCellValue(1, "Reparto"));
+                    Assert.Equal(ConnectionState.Closed, Aiuto.Campo<SqlConnection>(dettaglio, "cnn").State);
                 }
             }
             using (frmDettaglioAssieme dettaglio = new frmDettaglioAssieme("NESSUNO"))
