@@ -60,6 +60,7 @@ namespace Kronos.Dialog
             // was found.
             bool bConnessoInQuestaFunzione = (cnn.State != System.Data.ConnectionState.Open);
             if (bConnessoInQuestaFunzione) cnn.Open();
+            SqlDataReader rdr = null;
             try
             {
                 // recupero il primo record come copia
@@ -70,12 +71,12 @@ namespace Kronos.Dialog
                 // The newest row by Giorno supplies the defaults, so a new day starts with the
                 // latest capacities; on an empty table Read returns false and the new row keeps
                 // its blank defaults.
-                SqlDataReader rdr = cmd.ExecuteReader();
+                rdr = cmd.ExecuteReader();
                 if(rdr.Read())
                 {
                     // GetFloat requires these columns to be real (single) in the table; a
                     // different numeric type or a NULL value throws here, and the new row is not
-                    // filled.
+                    // filled. The reader is closed in finally all the same.
                     grdCapienza.SetRowCellValue(e.RowHandle, grdCapienza.Columns["SBN"], rdr.GetFloat(rdr.GetOrdinal("SBN")));
                     grdCapienza.SetRowCellValue(e.RowHandle, grdCapienza.Columns["SBC"], rdr.GetFloat(rdr.GetOrdinal("SBC")));
                     grdCapienza.SetRowCellValue(e.RowHandle, grdCapienza.Columns["SFN"], rdr.GetFloat(rdr.GetOrdinal("SFN")));
@@ -99,6 +100,7 @@ namespace Kronos.Dialog
             }
             finally
             {
+                if (rdr != null) rdr.Close();
                 if (bConnessoInQuestaFunzione) cnn.Close();
             }
         }

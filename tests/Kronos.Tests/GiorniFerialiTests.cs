@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Linq;
 using DevExpress.XtraGrid.Views.Grid;
 using Kronos.Dialog;
@@ -91,6 +92,27 @@ namespace Kronos.Tests
                 foreach (DataRow giorno in giorni.Rows)
                     giorno.SetAdded();
                 adapter.Update(giorni);
+            }
+        }
+    
+        [Fact]
+        public void ANewDayThatCannotBeFilledLeavesTheSharedConnectionFree()
+        {
+            // The latest day has no capacities, so the new row cannot copy them.
+            Aiuto.Sql("INSERT INTO CapienzaGiorno (Giorno) VALUES (@p0)", Nuovo);
+            try
+            {
+                using (var cnn = Aiuto.Connessione())
+                using (dlgGiorniFeriali dialogo = new dlgGiorniFeriali(cnn))
+                {
+                    dialogo.Show();
+                    Assert.ThrowsAny<Exception>(() => Capienze(dialogo).AddNewRow());
+                    Assert.Equal(1, new SqlCommand("SELECT 1", cnn).ExecuteScalar());
+                }
+            }
+            finally
+            {
+                Aiuto.Sql("DELETE FROM CapienzaGiorno WHERE Giorno = @p0", Nuovo);
             }
         }
     }
