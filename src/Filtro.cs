@@ -221,6 +221,10 @@ namespace Kronos
                     cmdInsert.ExecuteNonQuery();
                 }
             }
+            // Reloaded from the table, so the filters just inserted hold their IDs and a later
+            // save updates them instead of inserting them again.
+            filtri.Clear();
+            CaricaFiltriDaSQL();
         }
     }
 }

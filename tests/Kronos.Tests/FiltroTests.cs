@@ -21,6 +21,9 @@ namespace Kronos.Tests
                 Assert.Contains(filtro.filtri, f => f.Descrizione == "Prodotti" && f.Bottone == 1 && f.Caption == "Prodotti");
 
                 filtro.AddFiltro(operatore, "In produzione", "[Stato] = 1");
+                // A second save through the same list updates the filter added first.
+                filtro.AddFiltro(operatore, "Prodotti in attesa", "[Stato] = 0");
+                Assert.Equal(1, Convert.ToInt32(Aiuto.Sql("SELECT COUNT(*) FROM Filtro WHERE fi_Descrizione = @p0", "In produzione")));
 
                 Filtro riletto = new Filtro(ref cnn, operatore);
                 Assert.Equal(filtro.filtri.Count, riletto.filtri.Count);
@@ -34,7 +37,7 @@ namespace Kronos.Tests
             }
             finally
             {
-                Aiuto.Sql("DELETE FROM Filtro WHERE fi_Descrizione = @p0", "In produzione");
+                Aiuto.Sql("DELETE FROM Filtro WHERE fi_Descrizione IN (@p0, @p1)", "In produzione", "Prodotti in attesa");
                 Aiuto.Sql("UPDATE Filtro SET fi_Bloccato = @p0 WHERE fi_Descrizione = @p1", 1, "Cliente 123");
                 cnn.Close();
             }
