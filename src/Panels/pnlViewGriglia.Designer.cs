@@ -10,6 +10,8 @@ namespace Kronos.Panels
             {
                 components.Dispose();
             }
+            // The panel's connection stays open for CaricaFormattazione until the panel goes away.
+            if (disposing && (cnn != null)) cnn.Dispose();
             base.Dispose(disposing);
         }
 

@@ -52,6 +52,7 @@ namespace Kronos.Panels
             // look columns up by name.
             gridControl1.DataSource = reader;
             gridControl1.RefreshDataSource();
+            reader.Close();
             // Format rules are added before the saved formatting is loaded, so that whatever
             // CaricaFormattazione applies is layered on a grid that already holds the
             // view-specific rules.
