@@ -52,10 +52,16 @@ namespace Kronos
 
         private void CaricaFiltri()
         {
+            if (operatore != null)
+                filtro = new Filtro(ref cnn, operatore);
+            ElencaFiltri();
+        }
+
+        private void ElencaFiltri()
+        {
             cmbFiltri.Properties.Items.Clear();
-            if (operatore == null)
+            if (filtro == null)
                 return;
-            filtro = new Filtro(ref cnn, operatore);
             foreach (Filtro.ElementoFiltro elemento in filtro.filtri)
                 cmbFiltri.Properties.Items.Add(elemento.Descrizione);
         }
@@ -106,15 +112,15 @@ namespace Kronos
         }
 
         /// <summary>
-        /// Saves the board's current filter under the description typed in the list, then reloads
-        /// the list so the new filter has its ID.
+        /// Saves the board's current filter under the description typed in the list, then lists
+        /// the filters again; the save has already reloaded them with their IDs.
         /// </summary>
         private void btnSalvaFiltro_Click(object sender, EventArgs e)
         {
             if (VistaTabellone == null || filtro == null)
                 return;
             filtro.AddFiltro(operatore, cmbFiltri.Text, VistaTabellone.ActiveFilterString);
-            CaricaFiltri();
+            ElencaFiltri();
         }
 
         private void btnData_Click(object sender, EventArgs e)
