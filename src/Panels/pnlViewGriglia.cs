@@ -92,18 +92,10 @@ namespace Kronos.Panels
         /// </summary>
         private void gridControl1_Leave(object sender, EventArgs e)
         {
-            try
-            {
-            
-                // The layout file is named after the view and written relative to the process
-                // working directory. For example, "dbo.Tabellone" gives "dbo.Tabellone.xml", so
-                // each view keeps its own file.
-                gridControl1.MainView.SaveLayoutToXml(nomeVista + ".xml");
-            
-            }
-            finally
-            { }
-
+            // The layout file is named after the view and written relative to the process
+            // working directory. For example, "dbo.Tabellone" gives "dbo.Tabellone.xml", so
+            // each view keeps its own file.
+            gridControl1.MainView.SaveLayoutToXml(nomeVista + ".xml");
         }
 
         /// <summary>
@@ -121,20 +113,18 @@ namespace Kronos.Panels
 
         private void simpleButton1_Click(object sender, EventArgs e)
         {
-            EsportaInXSLX();
+            EsportaInXLSX();
         }
 
         /// <summary>
         /// Exports the grid as it is currently displayed to an .xlsx file chosen by the user. If
         /// the user cancels the dialog, nothing is written.
         /// </summary>
-        private void EsportaInXSLX()
+        private void EsportaInXLSX()
         {
             if (xtraSaveFileDialog2.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                string FileName = xtraSaveFileDialog2.FileName;
-
-                gridControl1.ExportToXlsx(FileName);
+                gridControl1.ExportToXlsx(xtraSaveFileDialog2.FileName);
             }
         }
 
