@@ -2,7 +2,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using System;
 using System.Data.SqlClient;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 
 
@@ -292,7 +291,7 @@ namespace Kronos.Dialog
                 // bill-of-materials order.
                 SqlCommand cmd = new SqlCommand("SELECT * FROM [dbo].[getDistintaArticolo] (@CodicePadre, @Qta) ORDER BY Ordine", cnn);
                 // A null article code is sent as an empty string, as in CaricaNote.
-                cmd.Parameters.AddWithValue("@CodicePadre", (object)CodicePadre ?? string.Empty);
+                cmd.Parameters.AddWithValue("@CodicePadre", CodicePadre ?? string.Empty);
                 cmd.Parameters.AddWithValue("@Qta", Qta);
 
                 SqlDataReader reader = cmd.ExecuteReader();
@@ -303,7 +302,7 @@ namespace Kronos.Dialog
                     // Indents by the level with one dot per level and appends the level number.
                     // For example, level 2 gives "..2", padded to "..2  ". Level 0 rows get no
                     // output at all.
-                    string Pad = new string(Enumerable.First(".".ToCharArray()), Livello);
+                    string Pad = new string('.', Livello);
 
                     if (Livello == 0)
                         Pad = "";
@@ -318,7 +317,7 @@ namespace Kronos.Dialog
                         // The usage coefficient is formatted with the current culture's separators
                         // and right-aligned in 10 characters, for example 1234.5 becomes "
                         // 1.234,50" on an Italian locale.
-                        Testo += (decimal.Parse(reader["coeffimpiego_padre"].ToString())).ToString("#,##0.00").PadLeft(10, ' ') + " ";
+                        Testo += decimal.Parse(reader["coeffimpiego_padre"].ToString()).ToString("#,##0.00").PadLeft(10, ' ') + " ";
                         // Pads or cuts the description to exactly 40 characters so the Annullo
                         // value lines up in a column in the Courier New memo.
                         Testo += (reader["Descrizione"].ToString() + new string(' ', 40)).Substring(0, 40) + reader["Annullo"].ToString() + "\r\n";
@@ -380,10 +379,9 @@ namespace Kronos.Dialog
                                           ,cnn);
             // A null article code is sent as an empty string, because AddWithValue cannot send a
             // null value.
-            cmd.Parameters.AddWithValue("@Articolo", (object)Articolo ?? string.Empty);
+            cmd.Parameters.AddWithValue("@Articolo", Articolo ?? string.Empty);
             SqlDataReader reader = cmd.ExecuteReader();
 
-            Note = string.Empty;
             Note = "     NOTE ARTICOLO\r\n\r\n";
             while (reader.Read())
             {
@@ -457,7 +455,7 @@ namespace Kronos.Dialog
                     Rep += "FC-";
 
                 // Drops the trailing dash, so "TN-FC-" becomes "TN-FC". With nothing checked, an
-                // empty string is saved, and on the next load the check at line 1017 falls back to
+                // empty string is saved, and on the next load the constructor falls back to
                 // the Reparti field.
                 if (Rep.Length > 0)
                     Rep = Rep.Substring(0, Rep.Length - 1);
