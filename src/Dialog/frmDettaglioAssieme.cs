@@ -59,12 +59,6 @@ namespace Kronos.Dialog
                 else
                     this.Qta = decimal.Parse(appQta.ToString());
 
-                // Same assignment as the first block; removing either leaves Componente unchanged.
-                if (appComponente is System.DBNull)
-                    this.Componente = "";
-                else
-                    this.Componente = appComponente.ToString();
-
                 if (appDescrizione is System.DBNull)
                     this.Descrizione = "";
                 else
@@ -171,7 +165,6 @@ namespace Kronos.Dialog
                                         " FROM [vw_Passaggi]) as pass on Pass.Codart=A.C5 " +
                                 " WHERE " +
                                     " A.Articolo=@Assieme " +
-                                    "" +
                                 "ORDER BY Pass.Passaggio";
 
             // Closing the connection after loading, or when a read throws, closes the reader too.
@@ -182,13 +175,13 @@ namespace Kronos.Dialog
                 System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(sql, cnn);
                 // The assembly code is passed as a parameter, never concatenated into the SQL text.
                 cmd.Parameters.AddWithValue("@Assieme", Assieme);
-                System.Data.SqlClient.SqlDataReader SqlDataReader1 = cmd.ExecuteReader();
-                while (SqlDataReader1.Read())
+                System.Data.SqlClient.SqlDataReader reader = cmd.ExecuteReader();
+                while (reader.Read())
                 {
                     // Columns are read by name, so the CodArt/NC/TempoMedioSec aliases in the query
                     // must stay in step with these reads; the Passaggio column is selected but not
                     // passed to Record.
-                    lstRecord.Add(new Record(SqlDataReader1["CodArt"], SqlDataReader1["Qta"], SqlDataReader1["Descrizione"], SqlDataReader1["Base"], SqlDataReader1["Altezza"], SqlDataReader1["NC"], SqlDataReader1["Tipologia"], SqlDataReader1["Reparto"], SqlDataReader1["TempoMedioSec"]));
+                    lstRecord.Add(new Record(reader["CodArt"], reader["Qta"], reader["Descrizione"], reader["Base"], reader["Altezza"], reader["NC"], reader["Tipologia"], reader["Reparto"], reader["TempoMedioSec"]));
 
                 }
             }
