@@ -119,9 +119,9 @@ namespace Kronos.Dialog
             this.grdCapienza.OptionsMenu.ShowConditionalFormattingItem = true;
             this.grdCapienza.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
             this.grdCapienza.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.grdCapienza_RowCellStyle);
-            this.grdCapienza.InitNewRow += new DevExpress.XtraGrid.Views.Grid.InitNewRowEventHandler(this.gridView1_InitNewRow);
-            this.grdCapienza.RowDeleted += new DevExpress.Data.RowDeletedEventHandler(this.gridView1_RowDeleted);
-            this.grdCapienza.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(this.gridView1_RowUpdated);
+            this.grdCapienza.InitNewRow += new DevExpress.XtraGrid.Views.Grid.InitNewRowEventHandler(this.grdCapienza_InitNewRow);
+            this.grdCapienza.RowDeleted += new DevExpress.Data.RowDeletedEventHandler(this.grdCapienza_RowDeleted);
+            this.grdCapienza.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(this.grdCapienza_RowUpdated);
             // 
             // colID
             // 

@@ -36,7 +36,7 @@ namespace Kronos.Dialog
             }
         }
 
-        private void gridView1_RowDeleted(object sender, DevExpress.Data.RowDeletedEventArgs e)
+        private void grdCapienza_RowDeleted(object sender, DevExpress.Data.RowDeletedEventArgs e)
         {
             // Deleting removes the row from the DataTable only; Update pushes the delete to the
             // database immediately.
@@ -44,7 +44,7 @@ namespace Kronos.Dialog
             this.capienzaGiornoTableAdapter.Update(this.logProdDataSet4.CapienzaGiorno);
         }
 
-        private void gridView1_RowUpdated(object sender, DevExpress.XtraGrid.Views.Base.RowObjectEventArgs e)
+        private void grdCapienza_RowUpdated(object sender, DevExpress.XtraGrid.Views.Base.RowObjectEventArgs e)
         {
             // Commit any pending cell edit before Update, otherwise the last edited value would
             // not reach the database.
@@ -54,7 +54,7 @@ namespace Kronos.Dialog
             grdCapienza.RefreshData();
         }
 
-        private void gridView1_InitNewRow(object sender, DevExpress.XtraGrid.Views.Grid.InitNewRowEventArgs e)
+        private void grdCapienza_InitNewRow(object sender, DevExpress.XtraGrid.Views.Grid.InitNewRowEventArgs e)
         {
             // Same open/close ownership rule as in Load: the connection is left in the state it
             // was found.
@@ -96,7 +96,6 @@ namespace Kronos.Dialog
                     grdCapienza.SetRowCellValue(e.RowHandle, grdCapienza.Columns["PIE"], rdr.GetFloat(rdr.GetOrdinal("PIE")));
                     grdCapienza.SetRowCellValue(e.RowHandle, grdCapienza.Columns["KIT"], rdr.GetFloat(rdr.GetOrdinal("KIT")));
                 }
-                rdr.Close();
             }
             finally
             {
