@@ -29,7 +29,7 @@ namespace Kronos.Dialog
             l.AutoSize = false;
             l.Dock = DockStyle.None;
             // Anchored to the right so labels widen when the form is resized.
-            l.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left) | AnchorStyles.Right)));
+            l.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             // Each label is 80 high, so the third row (i = 2) starts at y = 160.
             l.Location = new Point(24, i*80);
             l.Name = "label"+i.ToString();
