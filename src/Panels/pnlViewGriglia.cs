@@ -27,7 +27,6 @@ namespace Kronos.Panels
     public partial class pnlViewGriglia : DevExpress.XtraEditors.XtraUserControl
     {
         string nomeVista;
-        System.Windows.Forms.Form frmApp;
         SqlConnection cnn;
 
         public pnlViewGriglia(string NomeVista)
